@@ -46,7 +46,7 @@ namespace UECSLogicEditor
             #region "ロジック実行中の効果"
 
             //ロジック実行中はフォームの内容の編集を不可にする
-            if (ProjectManager.Project.Mode != ExecMode.Stop)
+            if (ProjectManager.Project.Mode != Project.ProjectMode.Edit)
             {
                 btOK.Enabled = false;
                 lblRunning.Visible = true;
@@ -777,7 +777,7 @@ namespace UECSLogicEditor
         /// <param name="e"></param>
         private void lstInput_DoubleClick(object sender, EventArgs e)
         {
-            if (ProjectManager.Project.Mode != ExecMode.Stop)
+            if (ProjectManager.Project.Mode != Project.ProjectMode.Edit)
             {
                 return;
             }
@@ -804,7 +804,7 @@ namespace UECSLogicEditor
         /// <param name="e"></param>
         private void lstOutput_DoubleClick(object sender, EventArgs e)
         {
-            if (ProjectManager.Project.Mode != ExecMode.Stop)
+            if (ProjectManager.Project.Mode != Project.ProjectMode.Edit)
             {
                 return;
             }

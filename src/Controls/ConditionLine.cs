@@ -268,7 +268,7 @@ namespace UECSLogicEditor.Controls
         {
             // Read-only is set again on every update, so a mode change shows once the parent calls
             // DataUpdate.
-            if (ProjectManager.Project.Mode == ProjectModes.EDIT)
+            if (ProjectManager.Project.Mode == Project.ProjectMode.Edit)
             {
                 this.numInValue.ReadOnly = false;
                 this.numOutValue.ReadOnly = false;
@@ -506,7 +506,7 @@ namespace UECSLogicEditor.Controls
         /// </summary>
         private void btnOperator_Click(object sender, EventArgs e)
         {
-            if (ProjectManager.Project.Mode != ProjectModes.EDIT) { return; }
+            if (ProjectManager.Project.Mode != Project.ProjectMode.Edit) { return; }
 
             Control c = (Control)sender;
 
@@ -518,7 +518,7 @@ namespace UECSLogicEditor.Controls
         /// </summary>
         private void btnConditionTarget_Click(object sender, EventArgs e)
         {
-            if (ProjectManager.Project.Mode != ProjectModes.EDIT) { return; }
+            if (ProjectManager.Project.Mode != Project.ProjectMode.Edit) { return; }
 
             Control c = (Control)sender;
 
@@ -530,7 +530,7 @@ namespace UECSLogicEditor.Controls
         /// </summary>
         private void btnCmpSelecter_Click(object sender, EventArgs e)
         {
-            if (ProjectManager.Project.Mode != ProjectModes.EDIT) { return; }
+            if (ProjectManager.Project.Mode != Project.ProjectMode.Edit) { return; }
 
             if (Target.ComparisonNodeID != Condition.UNSPECIFIED)
             {
@@ -550,7 +550,7 @@ namespace UECSLogicEditor.Controls
         /// </summary>
         private void btnOutSelecter_Click(object sender, EventArgs e)
         {
-            if (ProjectManager.Project.Mode != ProjectModes.EDIT) { return; }
+            if (ProjectManager.Project.Mode != Project.ProjectMode.Edit) { return; }
 
             // Past-value mode must be tested first: in it OutValueNodeID is also not UNSPECIFIED,
             // so the device branch would catch it. The cycle is past to device (null), device to
@@ -581,7 +581,7 @@ namespace UECSLogicEditor.Controls
         /// </summary>
         private void btnComparisonTarget_Click(object sender, EventArgs e)
         {
-            if (ProjectManager.Project.Mode != ProjectModes.EDIT) { return; }
+            if (ProjectManager.Project.Mode != Project.ProjectMode.Edit) { return; }
 
             Control c = (Control)sender;
 
@@ -593,7 +593,7 @@ namespace UECSLogicEditor.Controls
         /// </summary>
         private void btnControlTarget_Click(object sender, EventArgs e)
         {
-            if (ProjectManager.Project.Mode != ProjectModes.EDIT) { return; }
+            if (ProjectManager.Project.Mode != Project.ProjectMode.Edit) { return; }
 
             Control c = (Control)sender;
 
@@ -605,7 +605,7 @@ namespace UECSLogicEditor.Controls
         /// </summary>
         private void btnOutValueTarget_Click(object sender, EventArgs e)
         {
-            if (ProjectManager.Project.Mode != ProjectModes.EDIT) { return; }
+            if (ProjectManager.Project.Mode != Project.ProjectMode.Edit) { return; }
 
             Control c = (Control)sender;
 
@@ -654,7 +654,7 @@ namespace UECSLogicEditor.Controls
         /// </summary>
         private void btnUp_Click(object sender, EventArgs e)
         {
-            if (ProjectManager.Project.Mode != ProjectModes.EDIT) { return; }
+            if (ProjectManager.Project.Mode != Project.ProjectMode.Edit) { return; }
 
             // The schedule is reordered before the parent is told to rebuild the rows.
             TargetSchedule.LineUpCondition(Target);
@@ -675,7 +675,7 @@ namespace UECSLogicEditor.Controls
         /// </summary>
         private void btnDown_Click(object sender, EventArgs e)
         {
-            if (ProjectManager.Project.Mode != ProjectModes.EDIT) { return; }
+            if (ProjectManager.Project.Mode != Project.ProjectMode.Edit) { return; }
 
             TargetSchedule.LineDownCondition(Target);
             int offset = this.Height;
@@ -695,7 +695,7 @@ namespace UECSLogicEditor.Controls
         /// </summary>
         private void btnRemove_Click(object sender, EventArgs e)
         {
-            if (ProjectManager.Project.Mode != ProjectModes.EDIT) { return; }
+            if (ProjectManager.Project.Mode != Project.ProjectMode.Edit) { return; }
 
             TargetSchedule.RemoveCondition(Target);
 
@@ -710,7 +710,7 @@ namespace UECSLogicEditor.Controls
         {
             // This handler is also wired to the labels' Click, since a Label takes no focus and
             // would not raise Enter.
-            if (ProjectManager.Project.Mode != ProjectModes.EDIT) { return; }
+            if (ProjectManager.Project.Mode != Project.ProjectMode.Edit) { return; }
 
             //ControlキーがDownでない場合は他の条件行を「非フォーカス」状態に
             if ((System.Windows.Input.Keyboard.Modifiers & System.Windows.Input.ModifierKeys.Control) == 0)

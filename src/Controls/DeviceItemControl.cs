@@ -86,13 +86,13 @@ namespace UECSLogicEditor.Controls
         protected void control_Click(object sender, EventArgs e)
         {
             // Clicks only take focus in circuit mode; other modes leave the tile inert.
-            if (ProjectManager.Project.Mode != EditMode.Circuit) return;
+            if (ProjectManager.Project.Mode != Project.ProjectMode.Edit) return;
             this.Focus();
         }
 
         protected void control_DoubleClick(object sender, EventArgs e)
         {
-            if (ProjectManager.Project.Mode != EditMode.Circuit) return;
+            if (ProjectManager.Project.Mode != Project.ProjectMode.Edit) return;
             this.OnDoubleClick(e);
         }
 
@@ -100,7 +100,7 @@ namespace UECSLogicEditor.Controls
         {
             // Drag starts only in circuit mode, but move, up and query handlers always run, so the
             // base class must tolerate no prior mouse-down.
-            if (ProjectManager.Project.Mode != EditMode.Circuit) return;
+            if (ProjectManager.Project.Mode != Project.ProjectMode.Edit) return;
             MouseDownProc(e);
         }
         protected void DeviceItemControl_QueryContinueDrag(object sender, QueryContinueDragEventArgs e)
@@ -202,7 +202,7 @@ namespace UECSLogicEditor.Controls
             }
 
             // 回路編集モードなら入力欄を表示して終わり
-            if (ProjectManager.Project.Mode == EditMode.Circuit)
+            if (ProjectManager.Project.Mode == Project.ProjectMode.Edit)
             {
                 this.BackColor = ColorUtil.GetNormalColor(Device.IDColor);
                 // Re-syncing the box on every paint overwrites text that is being typed if the
@@ -323,7 +323,7 @@ namespace UECSLogicEditor.Controls
 
             // Unlike the detail layout, the value stays drawn as text here, because compact mode
             // hides the entry box.
-            if (ProjectManager.Project.Mode == EditMode.Circuit)
+            if (ProjectManager.Project.Mode == Project.ProjectMode.Edit)
             {
                 this.BackColor = ColorUtil.GetNormalColor(Device.IDColor);
                 Rectangle bgRect = new Rectangle(this.Left - 2, this.Top - 2, this.Width + 4, this.Height + 4);

@@ -85,7 +85,7 @@ namespace UECSLogicEditor.Controls
         private void control_Click(object sender, EventArgs e)
         {
             // 実行モードの場合は処理しない
-            if (ProjectManager.Project.Mode != ProjectManager.MODE.EDITOR)
+            if (ProjectManager.Project.Mode != Project.ProjectMode.Edit)
             {
                 return;
             }
@@ -97,7 +97,7 @@ namespace UECSLogicEditor.Controls
         private void control_DoubleClick(object sender, EventArgs e)
         {
             // 実行モードの場合は処理しない
-            if (ProjectManager.Project.Mode != ProjectManager.MODE.EDITOR)
+            if (ProjectManager.Project.Mode != Project.ProjectMode.Edit)
             {
                 return;
             }
@@ -112,7 +112,7 @@ namespace UECSLogicEditor.Controls
         protected void Control_MouseDown(object sender, MouseEventArgs e)
         {
             // 実行モードの場合は処理しない
-            if (ProjectManager.Project.Mode != ProjectManager.MODE.EDITOR)
+            if (ProjectManager.Project.Mode != Project.ProjectMode.Edit)
             {
                 return;
             }
@@ -241,7 +241,7 @@ namespace UECSLogicEditor.Controls
                 }
 
                 // 編集モードではフォーカスに応じて線を描画
-                if (ProjectManager.Project.Mode == ProjectManager.MODE.EDITOR)
+                if (ProjectManager.Project.Mode == Project.ProjectMode.Edit)
                 {
                     // The focus frame lies 2px outside the tile, so it is drawn on the parent's
                     // surface in parent coordinates. The parent's back colour wipes it when focus
@@ -297,7 +297,7 @@ namespace UECSLogicEditor.Controls
                         e.Graphics.DrawString(value, font, brush, new RectangleF(0, rec.Height - 16, rec.Width, 16), sf);
 
                         // 背景色を変更（編集モードではないときのみ）
-                        if (ProjectManager.Project.Mode != ProjectManager.MODE.EDITOR)
+                        if (ProjectManager.Project.Mode != Project.ProjectMode.Edit)
                         {
                             // In run mode an invalid device turns silver and the alert icon is
                             // drawn over its icon at y=4.
@@ -337,7 +337,7 @@ namespace UECSLogicEditor.Controls
                         }
 
                         // 背景色を変更（編集モードではないときのみ）
-                        if (ProjectManager.Project.Mode != ProjectManager.MODE.EDITOR)
+                        if (ProjectManager.Project.Mode != Project.ProjectMode.Edit)
                         {
                             if (func.IsProcessed)
                             {

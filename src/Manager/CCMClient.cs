@@ -171,9 +171,9 @@ namespace UECSLogicEditor.Manager
 
                     // UDP送信
                     byte[] buffer = System.Text.Encoding.UTF8.GetBytes(xmlText);
-                    // Sent to the limited broadcast address on the given port, so every listener
-                    // on the local segment receives it.
-                    client.Send(buffer, buffer.Length, new IPEndPoint(IPAddress.Broadcast, Port));
+                    // Sent to the address set in AppSettings (the limited broadcast address by
+                    // default) on the given port.
+                    client.Send(buffer, buffer.Length, new IPEndPoint(IPAddress.Parse(SettingManager.Settings.SendAddress), Port));
                 }
                 catch (SocketException ex)
                 {

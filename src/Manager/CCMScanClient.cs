@@ -149,7 +149,7 @@ namespace UECSLogicEditor.Manager
                     data = data.Replace(" />", "/>");
 
                     Byte[] dgram = Encoding.UTF8.GetBytes(data);
-                    client.Send(dgram, dgram.Length, new IPEndPoint(IPAddress.Broadcast, Port));
+                    client.Send(dgram, dgram.Length, new IPEndPoint(IPAddress.Parse(SettingManager.Settings.SendAddress), Port));
                 }
                 catch (SocketException ex)
                 {

@@ -95,7 +95,7 @@ namespace UECSLogicEditor.Manager
                     device.Value = ccm.Value;
                     device.UpdateTime = DateTime.Now;
                 }
-                else if (device.DataType == DataTypes.Numeric)
+                else if (device.DataType == DataTypes.整数値)
                 {
                     double val = 0;
                     // Numeric devices also take decimal input, cut to an integer: "23.7" is stored
