@@ -1,0 +1,89 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using UECSLogicEditor.Manager;
+using UECSLogicEditor.Model;
+using Xunit;
+
+namespace UECSLogicEditor.Tests
+{
+    public class FormTests
+    {
+        [Fact]
+        public void DeviceDialogAddsAndEditsDevices()
+        {
+            var logic = new TestLogic();
+            using (var form = new EditDeviceForm())
+            {
+                TestLogic.Private<TextBox>(form, "tbName").Text = " 外気温 ";
+                TestLogic.Private<TextBox>(form, "tbCCMID").Text = "WAirTemp.mOC";
+                TestLogic.Private<NumericUpDown>(form, "numOrder").Value = 2;
+                TestLogic.Private<RadioButton>(form, "rbOutput").Checked = true;
+                TestLogic.Private<ComboBox>(form, "cmbDataType").SelectedItem = "小数値";
+                TestLogic.Invoke(form, "btOK_Click", null, EventArgs.Empty);
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+            var added = logic.Field.DeviceList[2];
+            Assert.Equal(("外気温", "WAirTemp.mOC", 2, false, DataTypes.小数値, "D002"), (added.Name, added.CCMID, added.OrderNumber, added.IsInput, added.DataType, added.DeviceID));
+
+            ProjectManager.Project.IsEdit = false;
+            using (var form = new EditDeviceForm(logic.Sensor))
+            {
+                Assert.Equal("内気温", TestLogic.Private<TextBox>(form, "tbName").Text);
+                TestLogic.Private<TextBox>(form, "tbName").Text = "室温";
+                TestLogic.Private<NumericUpDown>(form, "numAvailableSec").Value = 15;
+                TestLogic.Invoke(form, "btOK_Click", null, EventArgs.Empty);
+            }
+            Assert.Equal(("室温", 15, true), (logic.Sensor.Name, logic.Sensor.AvailableSec, logic.Sensor.IsInput));
+            Assert.Equal(3, logic.Field.DeviceList.Count);
+            Assert.True(ProjectManager.Project.IsEdit);
+        }
+
+        /// <summary>
+        /// The settings dialog names a logic to open and run at start; the program itself, started
+        /// from the build output, opens it in run mode and sends the actuator's command.
+        /// </summary>
+        [Fact]
+        public void ProgramOpensAndRunsTheLogicSetInTheSettings()
+        {
+            var logic = new TestLogic();
+            logic.Function.Schedule[0].AddCondition(new Condition { TargetFunctionID = logic.Function.FunctionID, InputNodeID = Condition.UNSPECIFIED, OutputNodeID = logic.ActuatorNode.NodeID, OutValue = "7" });
+            ConditionManager.CreateScript(logic.Function, logic.Function.Schedule);
+            var port = TestLogic.FreePort();
+            logic.Field.UDPDataPortNo = port;
+            var path = Path.Combine(Path.GetTempPath(), "start-" + port + ".xml");
+            ProjectManager.Save(path);
+
+            using (var form = new AppSettingForm())
+            {
+                TestLogic.Private<TextBox>(form, "txtAutoLoadPath").Text = path;
+                TestLogic.Private<CheckBox>(form, "chkAutoStart").Checked = true;
+                TestLogic.Invoke(form, "btOK_Click", null, EventArgs.Empty);
+            }
+            SettingManager.Load();
+            Assert.Equal((path, true), (SettingManager.Settings.AutoLoadPath, SettingManager.Settings.AutoStartFlg));
+
+            using (var peer = new UdpClient(new IPEndPoint(IPAddress.Parse("127.0.0.2"), port)))
+            using (var program = Process.Start(new ProcessStartInfo("mono", '"' + Path.Combine(Program.ExeDir, "UECSLogicEditor.exe") + '"') { UseShellExecute = false }))
+            try
+            {
+                var received = peer.ReceiveAsync();
+                Assert.True(received.Wait(TimeSpan.FromSeconds(60)), "no command from the program");
+                var data = XElement.Parse(Encoding.UTF8.GetString(received.Result.Buffer)).Element("DATA");
+                Assert.Equal(("VenFan", "7"), (data.Attribute("type").Value, data.Value));
+            }
+            finally
+            {
+                program.Kill();
+                SettingManager.Settings.AutoLoadPath = null;
+                SettingManager.Settings.AutoStartFlg = false;
+                SettingManager.Save();
+            }
+        }
+    }
+}
