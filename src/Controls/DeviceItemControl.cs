@@ -123,7 +123,7 @@ namespace UECSLogicEditor.Controls
         private void tbTestValue_TextChanged(object sender, EventArgs e)
         {
             // 数値が変更されていなければ処理しない
-            if (tbTestValue.Text != Device.Value)
+            if (tbTestValue.Text != (Device.Value ?? ""))
             {
                 // Runs when the box loses focus. An unchanged value raises nothing, so leaving the
                 // box without edits fires no ValueEdited.

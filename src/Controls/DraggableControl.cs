@@ -34,14 +34,25 @@ namespace UECSLogicEditor.Controls
         {
             IsFocus = true;
             base.OnEnter(e);
-            Refresh();
+            Invalidate();
         }
 
         protected override void OnLeave(EventArgs e)
         {
             IsFocus = false;
             base.OnLeave(e);
-            Refresh();
+            Invalidate();
+        }
+
+        /// <summary>
+        /// タイルは親コンテナにも枠を描くため、一覧から外されたタイル（Monoでは描画要求が残る）は描画しない
+        /// </summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            if (Parent != null)
+            {
+                base.OnPaint(e);
+            }
         }
 
         protected void MouseDownProc(MouseEventArgs e)
