@@ -44,6 +44,39 @@ namespace UECSLogicEditor.Tests
             Assert.True(ProjectManager.Project.IsEdit);
         }
 
+        [Fact]
+        public void SearchRegistersEachFoundDeviceOnceWithItsSettings()
+        {
+            var logic = new TestLogic();
+            SettingManager.LoadDeviceSettings();
+            using (var form = new SearchCCMForm())
+            {
+                void Receive(string type, string value) => TestLogic.Invoke(form, "DataReceive", new CCM { ID = type, Room = 1, Region = 1, Order = 1, Value = value, RecvTime = DateTime.Now });
+                Receive("InAirHumid.mIC", "70");
+                Receive("Custom.X", "1.5");
+                Receive("InAirHumid.mIC", "71");
+                TestLogic.Invoke(form, "ScanReceive", new ScanCCM { Page = 1, Total = 1, CCMList = new System.Collections.Generic.List<CCM> {
+                    new CCM { ID = "VenFan", Room = 1, Region = 1, Order = 1, Unit = "", Cast = "0", SR = "R" },
+                    new CCM { ID = "Custom.X", Room = 1, Region = 1, Order = 1, Unit = "lx", Cast = "0", SR = "S" } } });
+                var panel = TestLogic.Private<Panel>(form, "pnlDevice");
+                Assert.Equal(3, panel.Controls.Count);
+                foreach (Controls.FoundDeviceLabel label in panel.Controls)
+                {
+                    label.Checked = true;
+                }
+                var venFan = ((Controls.FoundDeviceLabel)panel.Controls[2]).TargetDevice;
+                Assert.True(((Controls.FoundDeviceLabel)panel.Controls[2]).Registered);
+                venFan.Name = "天窓";
+                TestLogic.Invoke(form, "btOK_Click", null, EventArgs.Empty);
+            }
+
+            var devices = logic.Field.DeviceList;
+            Assert.Equal(4, devices.Count);
+            Assert.Equal(("内気湿度", "%", DataTypes.小数値, "71", true), (devices[2].Name, devices[2].Unit, devices[2].DataType, devices[2].Value, devices[2].IsInput));
+            Assert.Equal(("Custom.X", DataTypes.小数値), (devices[3].Name, devices[3].DataType));
+            Assert.Equal("天窓", logic.Actuator.Name);
+        }
+
         /// <summary>
         /// The settings dialog names a logic to open and run at start; the program itself, started
         /// from the build output, opens it in run mode and sends the actuator's command.
