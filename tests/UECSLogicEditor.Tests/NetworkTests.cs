@@ -48,7 +48,7 @@ namespace UECSLogicEditor.Tests
 
                 Assert.True(received.TryTake(out var ccm, 5000));
                 Assert.Equal(("InAirTemp.mIC", 1, 2, 3, "23.5", "127.0.0.2"), (ccm.ID, ccm.Room, ccm.Region, ccm.Order, ccm.Value, ccm.Address));
-                Assert.Equal(0, received.Count);
+                Assert.Empty(received);
 
                 CCMClient.SendCCM(Editor.ToString(), port, "1.00-E10", new CCM { ID = "VenFan", Room = 1, Region = 1, Order = 4, Value = "1", Address = "127.0.0.1" });
                 var data = ReceiveXml(peer).Element("DATA");
