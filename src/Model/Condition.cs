@@ -54,7 +54,8 @@ namespace UECSLogicEditor.Model
         /// </summary>
         private Link GetInLink(string nodeID)
         {
-            return Project.Current.CurField.LinkList.FirstOrDefault(x => x.StartNodeID == nodeID && x.EndNodeID == FunctionNodeID);
+            var functionNodeID = FunctionNodeID;
+            return Project.Current.CurField.LinkList.FirstOrDefault(x => x.StartNodeID == nodeID && x.EndNodeID == functionNodeID);
         }
 
         /// <summary>
@@ -62,7 +63,8 @@ namespace UECSLogicEditor.Model
         /// </summary>
         private Link GetOutLink(string nodeID)
         {
-            return Project.Current.CurField.LinkList.FirstOrDefault(x => x.StartNodeID == FunctionNodeID && x.EndNodeID == nodeID);
+            var functionNodeID = FunctionNodeID;
+            return Project.Current.CurField.LinkList.FirstOrDefault(x => x.StartNodeID == functionNodeID && x.EndNodeID == nodeID);
         }
 
         private Link GetOutValueLink()
