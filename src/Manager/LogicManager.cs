@@ -443,12 +443,12 @@ namespace UECSLogicEditor.Manager
         }
 
         /// <summary>
-        /// A token match splits only on ';', '(' and spaces. So "for(" is caught, but a keyword
+        /// A token match splits only on ';', '(', spaces and line breaks. So "for(" is caught, but a keyword
         /// followed by a tab or '{' is not.
         /// </summary>
         public static void CheckNGWord(string script)
         {
-            script = script.Replace("\r\n", " ");
+            script = script.Replace("\r\n", " ").Replace("\n", " ");
             var tokens = script.Split(';', '(', ' ');
             foreach (var to in tokens)
             {
