@@ -443,13 +443,11 @@ namespace UECSLogicEditor.Manager
         }
 
         /// <summary>
-        /// A token match splits only on ';', '(', spaces and line breaks. So "for(" is caught, but a keyword
-        /// followed by a tab or '{' is not.
+        /// Tokens are split at every run of non-word characters, so a keyword is caught whatever stands beside it.
         /// </summary>
         public static void CheckNGWord(string script)
         {
-            script = script.Replace("\r\n", " ").Replace("\n", " ");
-            var tokens = script.Split(';', '(', ' ');
+            var tokens = System.Text.RegularExpressions.Regex.Split(script, @"\W+");
             foreach (var to in tokens)
             {
                 switch (to)

@@ -51,9 +51,9 @@ namespace UECSLogicEditor.Tests
             var ex = Assert.Throws<Exception>(() => LogicManager.CheckScript(logic.Field, logic.Function, schedules));
             Assert.Contains("時間帯[朝]の[2]行目:行末にセミコロンが必要です。", ex.Message);
 
-            schedules[1].LogicCode = "va = 1;\nwhile(false){}";
+            schedules[1].LogicCode = "va = 1;\ndo{ va = 2; }while(false);";
             ex = Assert.Throws<Exception>(() => LogicManager.CheckScript(logic.Field, logic.Function, schedules));
-            Assert.Contains("[while]", ex.Message);
+            Assert.Contains("[do]", ex.Message);
         }
     }
 }
