@@ -39,7 +39,7 @@ namespace UECSLogicEditor
         public const string RUN_SWITCH = "/s";
 
         /// <summary>
-        /// Relative paths, resolved against the working directory.
+        /// Paths relative to the executable's folder.
         /// </summary>
         public const string HELP_PATH       = "Help\\index.html";
         public const string SETTING_FILE    = "AppSettings.xml";

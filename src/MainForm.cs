@@ -490,8 +490,7 @@ namespace UECSLogicEditor
 		/// <param name="e"></param>
 		void mnuHelp_Click(object sender, EventArgs e)
 		{
-			// The relative path is resolved against the current working directory.
-			Process.Start(@"Help\index.html");
+			Process.Start(Path.Combine(Program.ExeDir, Constants.HELP_PATH));
 		}
 
 		/// <summary>
