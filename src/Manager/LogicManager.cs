@@ -479,8 +479,8 @@ namespace UECSLogicEditor.Manager
         }
 
         /// <summary>
-        /// Checks a schedule list without touching the function's cached script. Banned-word errors
-        /// are collected first. A later failure overwrites the message of an earlier one.
+        /// Checks a schedule list without touching the function's cached script. The banned-keyword
+        /// errors of every schedule are collected before the compile check.
         /// </summary>
         public static void CheckScript(Field field, Function func, List<Schedule> scheduleList)
         {
@@ -496,7 +496,7 @@ namespace UECSLogicEditor.Manager
                 }
                 catch (System.Exception ex)
                 {
-                    msgStr = $"スケジュール[{schedule.Name}]でエラーが発生しました\n";
+                    msgStr += $"スケジュール[{schedule.Name}]でエラーが発生しました\n";
                     msgStr += ex.Message + "\n";
                 }
             }

@@ -52,7 +52,9 @@ namespace UECSLogicEditor.Tests
             Assert.Contains("時間帯[朝]の[2]行目:行末にセミコロンが必要です。", ex.Message);
 
             schedules[1].LogicCode = "va = 1;\ndo{ va = 2; }while(false);";
+            schedules[0].LogicCode = "try{ va = 1; }catch{ }";
             ex = Assert.Throws<Exception>(() => LogicManager.CheckScript(logic.Field, logic.Function, schedules));
+            Assert.Contains("[try]", ex.Message);
             Assert.Contains("[do]", ex.Message);
         }
     }
