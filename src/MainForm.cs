@@ -702,9 +702,11 @@ namespace UECSLogicEditor
 					e.Cancel = true;
 					return;
 				}
-				else if (result == DialogResult.Yes)
+				else if (result == DialogResult.Yes && !SaveLogic())
 				{
-					SaveLogic();
+					// The file dialog was cancelled: nothing is saved, so the form stays open.
+					e.Cancel = true;
+					return;
 				}
 			}
 
@@ -758,9 +760,9 @@ namespace UECSLogicEditor
 				{
 					return;
 				}
-				else if (result == DialogResult.Yes)
+				else if (result == DialogResult.Yes && !SaveLogic())
 				{
-					SaveLogic();
+					return;
 				}
 			}
 
@@ -832,9 +834,9 @@ namespace UECSLogicEditor
 				{
 					return false;
 				}
-				else if (result == DialogResult.Yes)
+				else if (result == DialogResult.Yes && !SaveLogic())
 				{
-					SaveLogic();
+					return false;
 				}
 			}
 			if (path == null)

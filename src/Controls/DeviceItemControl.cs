@@ -205,9 +205,9 @@ namespace UECSLogicEditor.Controls
             if (ProjectManager.Project.Mode == Project.ProjectMode.Edit)
             {
                 this.BackColor = ColorUtil.GetNormalColor(Device.IDColor);
-                // Re-syncing the box on every paint overwrites text that is being typed if the
-                // tile repaints before focus leaves.
-                tbTestValue.Text = Device.Value;
+                // The box is re-synced on paint only while it has no focus, so a repaint does not
+                // overwrite text that is being typed.
+                if (!tbTestValue.Focused) tbTestValue.Text = Device.Value;
                 tbTestValue.Visible = true;
                 lbUnit.Visible = true;
                 // Two pixels larger on each side in parent coordinates, so the 3-pixel frame lies

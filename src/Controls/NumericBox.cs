@@ -118,8 +118,14 @@ namespace UECSLogicEditor.Controls
             return retflg;
         }
 
+        /// <summary>
+        /// Whether the last key-down was refused by the filter; its character message is dropped.
+        /// </summary>
+        private bool KeyRejected;
+
         protected override bool ProcessKeyEventArgs(ref Message m)
         {
+            const int WM_KEYDOWN = 0x0100, WM_CHAR = 0x0102;
             bool retflg = false;
             int vCode = (int)m.WParam;
             int modKey = (int)ModifierKeys;
@@ -127,7 +133,14 @@ namespace UECSLogicEditor.Controls
             Keys keyData = (Keys)(vCode | modKey);
 
             // 入力データチェック
-            if (this.IsInputKey(keyData))
+            // WParam is a virtual-key code only on key-down, so the filter decides there. The
+            // character of a refused key is marked handled, and default processing inserts nothing.
+            if (m.Msg == WM_KEYDOWN) KeyRejected = !this.IsInputKey(keyData);
+            if (m.Msg == WM_CHAR && KeyRejected)
+            {
+                retflg = true;
+            }
+            else if (this.IsInputKey(keyData))
             {
                 retflg = base.ProcessKeyEventArgs(ref m);
             }

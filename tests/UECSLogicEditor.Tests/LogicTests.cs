@@ -1,4 +1,6 @@
 using System;
+using System.Windows.Forms;
+using UECSLogicEditor.Controls;
 using UECSLogicEditor.Manager;
 using Xunit;
 
@@ -12,7 +14,22 @@ namespace UECSLogicEditor.Tests
             var logic = new TestLogic();
             logic.AddThresholdRows();
 
-            logic.Sensor.Value = "30";
+            // the test value is typed into the sensor's tile; a repaint before the box is left
+            // keeps the typed text, and leaving the box sets the value
+            using (var form = new Form())
+            {
+                var tile = new DeviceItemControl(logic.Sensor);
+                var other = new TextBox { Top = 100 };
+                form.Controls.Add(tile);
+                form.Controls.Add(other);
+                form.Show();
+                var box = TestLogic.Private<TextBox>(tile, "tbTestValue");
+                box.Focus();
+                box.Text = "30";
+                tile.Refresh();
+                other.Focus();
+            }
+            Assert.Equal("30", logic.Sensor.Value);
             LogicManager.InitFlow(logic.Field, true);
             LogicManager.RunFlow(logic.Field, true);
             Assert.Equal("1", logic.Actuator.Value);

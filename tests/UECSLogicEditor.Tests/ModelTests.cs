@@ -96,6 +96,20 @@ namespace UECSLogicEditor.Tests
             var message = Assert.Throws<Exception>(() => ConditionManager.Check(logic.Function.Schedule)).Message;
             Assert.Contains("条件[2行目]", message);
             Assert.DoesNotContain("条件[1行目]", message);
+
+            // a row's value box takes digits and a minus, and drops a letter typed between them
+            using (var form = new System.Windows.Forms.Form())
+            {
+                var box = new Controls.NumericBox { PermitMinus = true };
+                form.Controls.Add(box);
+                form.Show();
+                foreach (var (key, c) in new[] { (189, '-'), ('1', '1'), ('Z', 'z'), ('2', '2') })
+                {
+                    TestLogic.Invoke(box, "WndProc", System.Windows.Forms.Message.Create(box.Handle, 0x0100, (IntPtr)key, IntPtr.Zero));
+                    TestLogic.Invoke(box, "WndProc", System.Windows.Forms.Message.Create(box.Handle, 0x0102, (IntPtr)c, IntPtr.Zero));
+                }
+                Assert.Equal("-12", box.Text);
+            }
         }
 
         [Fact]
