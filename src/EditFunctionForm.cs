@@ -476,7 +476,7 @@ namespace UECSLogicEditor
             // Scale: m = 3 minutes per pixel, so one hour is 20 px and a day is 480 px. With the
             // 576 px picture, sx = 48. 13:30 (810 min) maps to 48 + 270 = 318.
             var img = new Bitmap(picSchedule.Size.Width, picSchedule.Size.Height);
-            var g = Graphics.FromImage(img);
+            using var g = Graphics.FromImage(img);
 
             var m = 3;
             var w = 60 / m; // 1時間分の幅
@@ -588,6 +588,7 @@ namespace UECSLogicEditor
                     }
                 }
             }
+            picSchedule.Image?.Dispose();
             picSchedule.Image = img;
             picSchedule.Refresh();
         }

@@ -300,8 +300,14 @@ namespace UECSLogicEditor
 			ProjectMode mode = ProjectMode.Edit;
 
 			// A null argument toggles between Edit and Run. This is the path taken by Ctrl+Enter.
+			// During a receive check it ends the check as its cancel button does.
 			if (i_mode == null)
 			{
+				if (ProjectManager.Project.Mode == ProjectMode.Check)
+				{
+					CheckCancel();
+					return;
+				}
 				mode = (ProjectManager.Project.Mode == ProjectMode.Edit) ?
 					ProjectMode.Run : ProjectMode.Edit;
 			}
@@ -1064,7 +1070,7 @@ namespace UECSLogicEditor
 		/// </summary>
 		void AddDevice()
 		{
-			EditDeviceForm dialog = new EditDeviceForm();
+			using EditDeviceForm dialog = new EditDeviceForm();
 			DialogResult result = dialog.ShowDialog(this);
 			if (result == DialogResult.OK)
 			{
@@ -1115,7 +1121,7 @@ namespace UECSLogicEditor
 
 			if (targetItem != null)
 			{
-				EditDeviceForm dialog = new EditDeviceForm(targetItem.Device);
+				using EditDeviceForm dialog = new EditDeviceForm(targetItem.Device);
 				DialogResult result = dialog.ShowDialog(this);
 				if (result == DialogResult.OK)
 				{
@@ -1265,7 +1271,7 @@ namespace UECSLogicEditor
 		/// </summary>
 		void AddFunction()
 		{
-			EditFunctionForm dialog = new EditFunctionForm();
+			using EditFunctionForm dialog = new EditFunctionForm();
 			DialogResult result = dialog.ShowDialog(this);
 			if (result == DialogResult.OK)
 			{
@@ -1303,7 +1309,7 @@ namespace UECSLogicEditor
 
 				if (node.IsFunction)
 				{
-					EditFunctionForm dialog = new EditFunctionForm(node.GetFunction());
+					using EditFunctionForm dialog = new EditFunctionForm(node.GetFunction());
 					DialogResult result = dialog.ShowDialog(this);
 					if (result == DialogResult.OK)
 					{
@@ -1315,7 +1321,7 @@ namespace UECSLogicEditor
 				}
 				else
 				{
-					EditDeviceForm dialog = new EditDeviceForm(node.GetDevice());
+					using EditDeviceForm dialog = new EditDeviceForm(node.GetDevice());
 					DialogResult result = dialog.ShowDialog(this);
 					if (result == DialogResult.OK)
 					{
@@ -1507,7 +1513,7 @@ namespace UECSLogicEditor
 		void NodeItem_DragStart(object sender, EventArgs e)
 		{
 			FlowManager.DraggingNode = ((NodeItemControl)sender).Node;
-			FlowManager.PaintDropPoint(pnLogicFlow, pnLogicFlow.CreateGraphics());
+			using (Graphics g = pnLogicFlow.CreateGraphics()) FlowManager.PaintDropPoint(pnLogicFlow, g);
 		}
 		void NodeItem_DragEnd(object sender, EventArgs e)
 		{
@@ -1522,7 +1528,7 @@ namespace UECSLogicEditor
 		/// <param name="e">なし</param>
 		void DeviceItem_DragStart(object sender, EventArgs e)
 		{
-			FlowManager.PaintDropGrid(pnLogicFlow, pnLogicFlow.CreateGraphics());
+			using (Graphics g = pnLogicFlow.CreateGraphics()) FlowManager.PaintDropGrid(pnLogicFlow, g);
 		}
 		void DeviceItem_DragEnd(object sender, EventArgs e)
 		{

@@ -69,6 +69,7 @@ namespace UECSLogicEditor
             this.btnCCMScan.Enabled = false;
 
             //子コントロール全破壊
+            foreach (Control label in this.pnlDevice.Controls.Cast<Control>().ToArray()) label.Dispose();
             this.pnlDevice.Controls.Clear();
 
             try
@@ -170,6 +171,7 @@ namespace UECSLogicEditor
             this.btnReceive.Enabled = false;
 
             //子コントロール全破壊
+            foreach (Control label in this.pnlDevice.Controls.Cast<Control>().ToArray()) label.Dispose();
             this.pnlDevice.Controls.Clear();
 
             try

@@ -185,13 +185,13 @@ namespace UECSLogicEditor.Controls
             e.Graphics.DrawImage(IconImage, new Rectangle(5, 5, L_ICON_SIZE, L_ICON_SIZE));
 
             // 入出力の矢印
-            if (Device.IsInput) e.Graphics.DrawImage(Resources.IN, new Rectangle(28, 0, 28, 28));
-            else e.Graphics.DrawImage(Resources.OUT, new Rectangle(0, 0, 28, 28));
+            if (Device.IsInput) using (Bitmap arrow = Resources.IN) e.Graphics.DrawImage(arrow, new Rectangle(28, 0, 28, 28));
+            else using (Bitmap arrow = Resources.OUT) e.Graphics.DrawImage(arrow, new Rectangle(0, 0, 28, 28));
 
             using (Font nameFont = new Font(Font.Name, 8.5f, FontStyle.Bold), basicFont = new Font(Font.Name, 7.0f))
             using (SolidBrush textBrush = new SolidBrush(Color.Black))
             {
-                StringFormat sf = new StringFormat();
+                using StringFormat sf = new StringFormat();
                 sf.Trimming = StringTrimming.EllipsisCharacter;
                 sf.LineAlignment = StringAlignment.Center;
 
@@ -249,7 +249,7 @@ namespace UECSLogicEditor.Controls
                 using (SolidBrush valueBrush = new SolidBrush(Color.Black))
                 {
                     string v = $"{Device.Value}{Device.Unit}";
-                    StringFormat sf = new StringFormat();
+                    using StringFormat sf = new StringFormat();
                     sf.Trimming = StringTrimming.EllipsisCharacter;
                     sf.LineAlignment = StringAlignment.Center;
 
@@ -292,14 +292,14 @@ namespace UECSLogicEditor.Controls
             g.DrawImage(IconImage, new Rectangle((r.Width- S_ICON_SIZE)/2, 5, S_ICON_SIZE, S_ICON_SIZE));
 
             // 入出力の矢印
-            if (Device.IsInput) g.DrawImage(Resources.IN, new Rectangle(r.Width - 28, 0, 28, 28));
-            else g.DrawImage(Resources.OUT, new Rectangle(0, 0, 28, 28));
+            if (Device.IsInput) using (Bitmap arrow = Resources.IN) g.DrawImage(arrow, new Rectangle(r.Width - 28, 0, 28, 28));
+            else using (Bitmap arrow = Resources.OUT) g.DrawImage(arrow, new Rectangle(0, 0, 28, 28));
 
 
             using (Font nameFont = new Font(Font.Name, 8.5f, FontStyle.Bold))
             using (SolidBrush textBrush = new SolidBrush(Color.Black))
             {
-                StringFormat sf = new StringFormat();
+                using StringFormat sf = new StringFormat();
                 sf.Trimming = StringTrimming.EllipsisCharacter;
                 sf.Alignment = StringAlignment.Center;
                 g.DrawString(Device.Name, nameFont, textBrush,
@@ -313,7 +313,7 @@ namespace UECSLogicEditor.Controls
                 using (SolidBrush valueBrush = new SolidBrush(Color.Black))
                 {
                     string txt = $"{Device.Value}{Device.Unit}";
-                    StringFormat sf = new StringFormat();
+                    using StringFormat sf = new StringFormat();
                     sf.Trimming = StringTrimming.EllipsisCharacter;
                     sf.Alignment = StringAlignment.Center;
                     g.DrawString(txt, valueFont, valueBrush,

@@ -218,11 +218,11 @@ namespace UECSLogicEditor.Controls
                 {
                     // Input devices get the IN badge at the top right, outputs get OUT at the top
                     // left, both 28px.
-                    e.Graphics.DrawImage(Properties.Resources.IN, new Rectangle(this.Width - 28, 0, 28, 28));
+                    using (Bitmap badge = Properties.Resources.IN) e.Graphics.DrawImage(badge, new Rectangle(this.Width - 28, 0, 28, 28));
                 }
                 else
                 {
-                    e.Graphics.DrawImage(Properties.Resources.OUT, new Rectangle(0, 0, 28, 28));
+                    using (Bitmap badge = Properties.Resources.OUT) e.Graphics.DrawImage(badge, new Rectangle(0, 0, 28, 28));
                 }
             }
 
@@ -230,7 +230,7 @@ namespace UECSLogicEditor.Controls
             using (SolidBrush brush = new SolidBrush(Color.Black))
             using (SolidBrush brushGray = new SolidBrush(Color.Gray))
             {
-                StringFormat sf = new StringFormat();
+                using StringFormat sf = new StringFormat();
                 sf.Trimming = StringTrimming.EllipsisCharacter;
                 sf.Alignment = StringAlignment.Center;
 

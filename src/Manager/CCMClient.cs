@@ -165,9 +165,9 @@ namespace UECSLogicEditor.Manager
                         )
                     );
                     string xmlText = xml.Declaration.ToString() + "\n" + xml.ToString();
-                    // Removes the two-space indentation that XDocument.ToString adds, which also
-                    // removes any double spaces inside values.
-                    xmlText = xmlText.Replace("  ", "");
+                    // Removes the two-space indentation that XDocument.ToString adds at the start of
+                    // each line, leaving spaces inside values as given.
+                    xmlText = System.Text.RegularExpressions.Regex.Replace(xmlText, "(?m)^ +", "");
 
                     // UDP送信
                     byte[] buffer = System.Text.Encoding.UTF8.GetBytes(xmlText);

@@ -20,12 +20,12 @@ namespace UECSLogicEditor.Manager
 
             var scheduleList = list.Where(x => x.Enabled);
 
-            // preLogicalOps carries over from one slot into the next, so a trailing operator in an
-            // earlier slot affects the first line of the following one.
-            LogicalOperators? preLogicalOps = null;
             foreach (var schedule in scheduleList)
             {
                 var message = "";
+                // preLogicalOps starts afresh in each slot, so a trailing operator in an earlier
+                // slot does not affect the first line of the following one.
+                LogicalOperators? preLogicalOps = null;
 
                 foreach (var cond in schedule.ConditionList.OrderBy(x => x.LineNumber))
                 {

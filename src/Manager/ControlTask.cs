@@ -8,7 +8,7 @@ namespace UECSLogicEditor.Manager
 {
     class ControlTask : BaseTask
     {
-        private bool IsRunning;
+        private int IsRunning;
         private Action Callback;
         private Action ErrorCallback;
         private bool ReceiveOnly;
@@ -27,7 +27,7 @@ namespace UECSLogicEditor.Manager
         protected override void OnStart()
         {
             InitFlow(ProjectManager.Field, false);
-            IsRunning = false;
+            IsRunning = 0;
 
             try
             {
@@ -50,16 +50,15 @@ namespace UECSLogicEditor.Manager
 
         protected override void MonitorProcess(object sender, EventArgs e)
         {
-            // Timer callbacks can overlap on thread-pool threads; this flag skips ticks while a
-            // run is in progress, although it is not atomic.
-            if (IsRunning)
+            // Timer callbacks can overlap on thread-pool threads; this flag, taken atomically,
+            // skips ticks while a run is in progress.
+            if (System.Threading.Interlocked.Exchange(ref IsRunning, 1) == 1)
             {
                 return;
             }
 
             try
             {
-                IsRunning = true;
                 if (!ReceiveOnly)
                 {
                     RunFlow(ProjectManager.Field, false);
@@ -76,7 +75,7 @@ namespace UECSLogicEditor.Manager
             }
             finally
             {
-                IsRunning = false;
+                IsRunning = 0;
             }
         }
 

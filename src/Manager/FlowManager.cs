@@ -417,7 +417,7 @@ namespace UECSLogicEditor.Manager
                 // Y方位線
                 for (int y = 1; y <= yLength; y++)
                 {
-                    int yPos = y * (NodeSize.Height + NodePadding.Height) - FlowPanelMargin.Height + NodePadding.Height / 2;
+                    int yPos = y * (NodeSize.Height + NodePadding.Height) - FlowPanelMargin.Height * 2 + NodePadding.Height / 2;
                     yPos += scrollPos.Y % (NodeSize.Height + NodePadding.Height);
                     g.FillRectangle(brush, 0, yPos, target.Width, 1);
                 }
@@ -554,7 +554,7 @@ namespace UECSLogicEditor.Manager
                             new Point(dStrPoint.X, dStrPoint.Y + (int)dStrSize.Height),
                         });
 
-                    StringFormat format = new StringFormat();
+                    using StringFormat format = new StringFormat();
                     format.Alignment = StringAlignment.Center;
 
                     g.DrawString(dataString, font, brush, dStrPoint);

@@ -66,7 +66,7 @@ namespace UECSLogicEditor.Manager
                 throw new System.Exception($"指定ファイル[{projectPath}]の読込に失敗しました。\nファイルが壊れているか、本アプリケーションの保存ファイルではありません。");
             }
 
-            foreach (var func in Project.CurField.FunctionList)
+            foreach (var func in Project.FieldList.SelectMany(x => x.FunctionList))
             {
                 foreach (var sc in func.Schedule)
                 {
