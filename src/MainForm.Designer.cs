@@ -42,7 +42,7 @@ namespace UECSLogicEditor
 			this.txtUECSVer = new System.Windows.Forms.TextBox();
 			this.txtDataPort = new UECSLogicEditor.Controls.NumericBox();
 			this.btnTest = new System.Windows.Forms.Button();
-			this.txtSanPort = new UECSLogicEditor.Controls.NumericBox();
+			this.txtScanPort = new UECSLogicEditor.Controls.NumericBox();
 			this.label3 = new System.Windows.Forms.Label();
 			this.label4 = new System.Windows.Forms.Label();
 			this.label5 = new System.Windows.Forms.Label();
@@ -224,7 +224,7 @@ namespace UECSLogicEditor
 			this.pnProjectInfo.Controls.Add(this.txtUECSVer);
 			this.pnProjectInfo.Controls.Add(this.txtDataPort);
 			this.pnProjectInfo.Controls.Add(this.btnTest);
-			this.pnProjectInfo.Controls.Add(this.txtSanPort);
+			this.pnProjectInfo.Controls.Add(this.txtScanPort);
 			this.pnProjectInfo.Controls.Add(this.label3);
 			this.pnProjectInfo.Controls.Add(this.label4);
 			this.pnProjectInfo.Controls.Add(this.label5);
@@ -304,18 +304,18 @@ namespace UECSLogicEditor
 			this.btnTest.UseVisualStyleBackColor = true;
 			this.btnTest.Click += new System.EventHandler(this.btnTest_Click);
 			// 
-			// txtSanPort
+			// txtScanPort
 			// 
-			this.txtSanPort.ImeMode = System.Windows.Forms.ImeMode.Disable;
-			this.txtSanPort.Location = new System.Drawing.Point(577, 34);
-			this.txtSanPort.MaxLength = 6;
-			this.txtSanPort.Name = "txtSanPort";
-			this.txtSanPort.PermitDecimal = false;
-			this.txtSanPort.PermitMinus = false;
-			this.txtSanPort.Size = new System.Drawing.Size(46, 24);
-			this.txtSanPort.TabIndex = 10;
-			this.txtSanPort.Text = "16520";
-			this.txtSanPort.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.txtScanPort.ImeMode = System.Windows.Forms.ImeMode.Disable;
+			this.txtScanPort.Location = new System.Drawing.Point(577, 34);
+			this.txtScanPort.MaxLength = 6;
+			this.txtScanPort.Name = "txtScanPort";
+			this.txtScanPort.PermitDecimal = false;
+			this.txtScanPort.PermitMinus = false;
+			this.txtScanPort.Size = new System.Drawing.Size(46, 24);
+			this.txtScanPort.TabIndex = 10;
+			this.txtScanPort.Text = "16520";
+			this.txtScanPort.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			// 
 			// label3
 			// 
@@ -1082,7 +1082,7 @@ namespace UECSLogicEditor
 		private System.Windows.Forms.ToolStripMenuItem mnuOpen;
 		private System.Windows.Forms.Button btnTest;
 		private System.Windows.Forms.Label label6;
-		private UECSLogicEditor.Controls.NumericBox txtSanPort;
+		private UECSLogicEditor.Controls.NumericBox txtScanPort;
 		private System.Windows.Forms.TextBox txtUECSVer;
 		private System.Windows.Forms.Label label7;
 		private System.Windows.Forms.ToolStripMenuItem mnuMode;

@@ -799,7 +799,7 @@ namespace UECSLogicEditor
 			// int.Parse throws if a port box is empty or too large for an int. A null SelectedItem
 			// throws as well.
 			ProjectManager.Field.UDPDataPortNo = int.Parse(txtDataPort.Text);
-			ProjectManager.Field.UDPScanPortNo = int.Parse(txtSanPort.Text);
+			ProjectManager.Field.UDPScanPortNo = int.Parse(txtScanPort.Text);
 		}
 
 		/// <summary>
@@ -894,7 +894,7 @@ namespace UECSLogicEditor
 			txtTargetName.Text = ProjectManager.Field.Name;
 			txtUECSVer.Text = ProjectManager.Field.UECSVersion;
 			txtDataPort.Text = ProjectManager.Field.UDPDataPortNo.ToString();
-			txtSanPort.Text = ProjectManager.Field.UDPScanPortNo.ToString();
+			txtScanPort.Text = ProjectManager.Field.UDPScanPortNo.ToString();
 			cbIPAddress.Text = ProjectManager.Project.IPAddress;
 
 			// UI部品の設定変更
@@ -1575,8 +1575,8 @@ namespace UECSLogicEditor
 			// イメージリストドラッグ解除
 			Win32APIs.ImageList_DragLeave(Win32APIs.GetDesktopWindow());
 			// 位置算出(左上を0として、自動スクロール量を吸収)
-			var pnLogicFlow = (Panel)sender;
-			var position = pnLogicFlow.AutoScrollPosition;
+			var panel = (Panel)sender;
+			var position = panel.AutoScrollPosition;
 			var mousePoint = this.pnLogicFlow.PointToClient(new Point(e.X, e.Y));
 			// This converts the drop point to content coordinates. With the panel scrolled 120 px
 			// right, AutoScrollPosition.X is -120, so a client x of 30 becomes 150.

@@ -43,7 +43,7 @@ namespace UECSLogicEditor.Controls
             this.tbTestValue.Size = new System.Drawing.Size(67, 17);
             this.tbTestValue.TabIndex = 26;
             this.tbTestValue.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.tbTestValue.Leave += new System.EventHandler(this.tbTestValue_TextChanged);
+            this.tbTestValue.Leave += new System.EventHandler(this.tbTestValue_Leave);
             // 
             // lbUnit
             // 

@@ -120,7 +120,7 @@ namespace UECSLogicEditor.Controls
         /// <summary>
         /// 数値計算中の値が確定した時の動作
         /// </summary>
-        private void tbTestValue_TextChanged(object sender, EventArgs e)
+        private void tbTestValue_Leave(object sender, EventArgs e)
         {
             // 数値が変更されていなければ処理しない
             if (tbTestValue.Text != (Device.Value ?? ""))

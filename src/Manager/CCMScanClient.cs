@@ -31,7 +31,7 @@ namespace UECSLogicEditor.Manager
             }
         }
 
-        public static void BeginReceive(string ip, int port, string var, Action<ScanCCM> callback)
+        public static void BeginReceive(string ip, int port, string ver, Action<ScanCCM> callback)
         {
             // Closes any earlier client so its receive loop stops before the port is bound again.
             Close();
@@ -39,7 +39,7 @@ namespace UECSLogicEditor.Manager
             Port = port;
             IP = ip;
             Page = 1;
-            Version = var;
+            Version = ver;
 
             Logger.Trace("UDP:スキャン応答受信開始");
             client = new UdpClient(new IPEndPoint(IPAddress.Parse(IP), Port));

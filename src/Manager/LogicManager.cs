@@ -134,8 +134,8 @@ namespace UECSLogicEditor.Manager
             // unless every input device is valid and every upstream function ran in this pass.
             if (func.IsAllAvailable)
             {
-                var startLinkNodes = ProjectManager.Field.LinkList.Where(x => x.EndNodeID == fNode.NodeID);
-                foreach (var link in startLinkNodes)
+                var inLinks = ProjectManager.Field.LinkList.Where(x => x.EndNodeID == fNode.NodeID);
+                foreach (var link in inLinks)
                 {
                     var memberNode = link.GetStartNode();
                     if (memberNode.IsDevice && !memberNode.GetDevice().IsValid)
@@ -193,8 +193,8 @@ namespace UECSLogicEditor.Manager
             // The count wraps to 0 instead of overflowing past int.MaxValue.
             func.Count = func.Count >= int.MaxValue ? 0 : func.Count + 1;
 
-            var startLinkNodes2 = field.LinkList.Where(x => x.StartNodeID == fNode.NodeID);
-            foreach (var link in startLinkNodes2)
+            var outLinks = field.LinkList.Where(x => x.StartNodeID == fNode.NodeID);
+            foreach (var link in outLinks)
             {
                 // The OutN entry stays null unless the script assigned outN. A null clears the
                 // link value and leaves the target device as it was.
