@@ -484,7 +484,7 @@ namespace UECSLogicEditor
             var boxH = 24;
             var sx = (img.Width - boxW) / 2;
             g.FillRectangle(Brushes.White, g.VisibleClipBounds);
-                         g.FillRectangle(Brushes.Gray, 0, 0, img.Width, boxH);
+            g.FillRectangle(Brushes.Gray, 0, 0, img.Width, boxH);
 
             //時刻の背景
             var size = new Point(w * 6, boxH);
@@ -506,9 +506,7 @@ namespace UECSLogicEditor
             }
 
             //時刻の区切り線
-            var sf = new StringFormat();
-            sf.Alignment = StringAlignment.Center;
-            using (var str = sf)
+            using (var sf = new StringFormat { Alignment = StringAlignment.Center })
             using (var fnt = new Font("Arial", 10f))
             {
                 for (int i = 0; i < 24; i++)
@@ -518,8 +516,8 @@ namespace UECSLogicEditor
                     // give a shadow.
                     g.DrawLine(Pens.Black, tmpx + 1, 0, tmpx + 1, size.Y - 1);
                     g.DrawLine(Pens.White, tmpx, 0, tmpx, size.Y);
-                    g.DrawString(i.ToString(), fnt, Brushes.Black, tmpx + 12, 4, str);
-                    g.DrawString(i.ToString(), fnt, Brushes.White, tmpx + 11, 3, str);
+                    g.DrawString(i.ToString(), fnt, Brushes.Black, tmpx + 12, 4, sf);
+                    g.DrawString(i.ToString(), fnt, Brushes.White, tmpx + 11, 3, sf);
                 }
                 var x = 24 * w + sx;
                 g.DrawLine(Pens.White, x, 0, x, size.Y);
@@ -873,7 +871,7 @@ namespace UECSLogicEditor
             if (cList.Count > 0)
             {
                 ConditionManager.CopyConditionList.Clear();
-            ConditionManager.CopyConditionList.AddRange(cList);
+                ConditionManager.CopyConditionList.AddRange(cList);
             }
         }
 

@@ -629,7 +629,7 @@ namespace UECSLogicEditor
 						UpdateDelegate dgCancel = new UpdateDelegate(CheckCancel);
 						// タスク開始
 						LogicTask = new ControlTask(
-							(Action)delegate () {
+							delegate () {
 								// Control.Invoke runs each redraw on the UI thread, so these
 								// callbacks may be raised from any thread. The order is devices,
 								// then variables, then flow.
@@ -637,7 +637,7 @@ namespace UECSLogicEditor
 								Invoke(dgv);
 								Invoke(dgf);
 							},
-							(Action)delegate () { Invoke(dgCancel); },
+							delegate () { Invoke(dgCancel); },
 							true
 						);
 
@@ -917,12 +917,12 @@ namespace UECSLogicEditor
 							UpdateDelegate dgCancel = new UpdateDelegate(CheckCancel);
 							// タスク開始
 							LogicTask = new ControlTask(
-								(Action)delegate () {
+								delegate () {
 									Invoke(dgd);
 									Invoke(dgv);
 									Invoke(dgf);
 								},
-								(Action)delegate () { Invoke(dgCancel); },
+								delegate () { Invoke(dgCancel); },
 								false
 							);
 

@@ -510,7 +510,7 @@ namespace UECSLogicEditor.Controls
 
             Control c = (Control)sender;
 
-            OperatorMenu.Show((Control)sender, 0, c.Height);
+            OperatorMenu.Show(c, 0, c.Height);
         }
 
         /// <summary>
@@ -522,7 +522,7 @@ namespace UECSLogicEditor.Controls
 
             Control c = (Control)sender;
 
-            ConditionTargetMenu.Show((Control)sender, 0, c.Height);
+            ConditionTargetMenu.Show(c, 0, c.Height);
         }
 
         /// <summary>
@@ -585,7 +585,7 @@ namespace UECSLogicEditor.Controls
 
             Control c = (Control)sender;
 
-            ComparisonMenu.Show((Control)sender, 0, c.Height);
+            ComparisonMenu.Show(c, 0, c.Height);
         }
 
         /// <summary>
@@ -597,7 +597,7 @@ namespace UECSLogicEditor.Controls
 
             Control c = (Control)sender;
 
-            ControlTargetMenu.Show((Control)sender, 0, c.Height);
+            ControlTargetMenu.Show(c, 0, c.Height);
         }
         
         /// <summary>
@@ -611,11 +611,11 @@ namespace UECSLogicEditor.Controls
 
             if(Target.UsePastValue)
             {
-                OutPastValueTargetMenu.Show((Control)sender, 0, c.Height);
+                OutPastValueTargetMenu.Show(c, 0, c.Height);
             }
             else
             {
-                OutValueTargetMenu.Show((Control)sender, 0, c.Height);
+                OutValueTargetMenu.Show(c, 0, c.Height);
             }
         }
 

@@ -289,7 +289,7 @@ namespace UECSLogicEditor.Controls
                             // 単位があったらくっつける
                             if (!String.IsNullOrWhiteSpace(device.Unit))
                             {
-                                value += string.Format("{0}", device.Unit);
+                                value += device.Unit;
                             }
                         }
 

@@ -161,7 +161,7 @@ namespace UECSLogicEditor.Manager
                         else if (cond.UsePastValue)
                         {
                             var outLink2 = outLinks.Find(l => l.GetEndNode().NodeID == cond.OutValueNodeID);
-                            code += string.Format(" && ");
+                            code += " && ";
                             // The past value goes through "outNp" and its availability through
                             // "outNpu".
                             code += string.Format("out{0}pu", outLink2.StartLinkNumber);
@@ -171,7 +171,7 @@ namespace UECSLogicEditor.Manager
                         else
                         {
                             var inLink = inLinks.Find(l => l.GetStartNode().NodeID == cond.OutValueNodeID);
-                            code += string.Format(" && ");
+                            code += " && ";
                             code += string.Format("in{0}u", inLink.EndLinkNumber);
                             code += string.Format(") {{\n   out{0} = ", outLink.StartLinkNumber);
                             code += string.Format("in{0};", inLink.EndLinkNumber);

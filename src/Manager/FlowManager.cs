@@ -211,7 +211,7 @@ namespace UECSLogicEditor.Manager
                 // that shows the same device.
                 if (!eDev.IsInput && ProjectManager.Field.LinkList.Where(x => x.GetEndNode().IsDevice && x.GetEndNode().DeviceID == eDev.DeviceID).Count() > 0)
                 {
-                    throw new Exception(string.Format("制御対象機器への複数接続はできません。", startNode.Name, endNode.Name));
+                    throw new Exception("制御対象機器への複数接続はできません。");
                 }
             }
 
@@ -310,8 +310,7 @@ namespace UECSLogicEditor.Manager
         /// <returns></returns>
         public static List<Link> GetOutLinks(string id)
         {
-            var linkList = ProjectManager.Field.LinkList.Where(x => x.StartNodeID == id);
-            return linkList.ToList();
+            return ProjectManager.Field.LinkList.Where(x => x.StartNodeID == id).ToList();
         }
 
         /// <summary>
@@ -321,8 +320,7 @@ namespace UECSLogicEditor.Manager
         /// <returns></returns>
         public static List<Link> GetInLinks(string id)
         {
-            var linkList = ProjectManager.Field.LinkList.Where(x => x.EndNodeID == id);
-            return linkList.ToList();
+            return ProjectManager.Field.LinkList.Where(x => x.EndNodeID == id).ToList();
         }
 
         /// <summary>
@@ -332,8 +330,7 @@ namespace UECSLogicEditor.Manager
         /// <returns></returns>
         public static List<Node> GetDeviceNodes(string deviceID)
         {
-            var linkList = ProjectManager.Field.NodeList.Where(x => x.DeviceID == deviceID);
-            return linkList.ToList();
+            return ProjectManager.Field.NodeList.Where(x => x.DeviceID == deviceID).ToList();
         }
 
         /// <summary>
@@ -344,8 +341,7 @@ namespace UECSLogicEditor.Manager
         public static Node GetFunctionNode(string functionID)
         {
             // Throws when no node holds the function, because First is used.
-            var linkList = ProjectManager.Field.NodeList.Where(x => x.FunctionID == functionID).First();
-            return linkList;
+            return ProjectManager.Field.NodeList.Where(x => x.FunctionID == functionID).First();
         }
 
         /// <summary>
@@ -553,9 +549,6 @@ namespace UECSLogicEditor.Manager
                             new Point(dStrPoint.X + (int)dStrSize.Width / 2, dStrPoint.Y + (int)dStrSize.Height + 4),
                             new Point(dStrPoint.X, dStrPoint.Y + (int)dStrSize.Height),
                         });
-
-                    using StringFormat format = new StringFormat();
-                    format.Alignment = StringAlignment.Center;
 
                     g.DrawString(dataString, font, brush, dStrPoint);
 

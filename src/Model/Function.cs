@@ -67,7 +67,7 @@ namespace UECSLogicEditor.Model
 
             // Times are "HHmmss" strings; the default slot spans the whole day with the lowest
             // priority, 99.
-            var schedule_1 = new Schedule()
+            this.Schedule.Add(new Schedule()
             {
                 Name = "標準",
                 FromTime = "000000",
@@ -75,9 +75,8 @@ namespace UECSLogicEditor.Model
                 Priority = 99,
                 Enabled = true,
                 Color = Color.LightGray
-            };
-            this.Schedule.Add(schedule_1);
-            var schedule_2 = new Schedule()
+            });
+            this.Schedule.Add(new Schedule()
             {
                 Name = "朝",
                 FromTime = "050000",
@@ -85,9 +84,8 @@ namespace UECSLogicEditor.Model
                 Priority = 1,
                 Enabled = false,
                 Color = Color.SkyBlue
-            };
-            this.Schedule.Add(schedule_2);
-            var schedule_3 = new Schedule()
+            });
+            this.Schedule.Add(new Schedule()
             {
                 Name = "午前",
                 FromTime = "090000",
@@ -95,9 +93,8 @@ namespace UECSLogicEditor.Model
                 Priority = 2,
                 Enabled = false,
                 Color = Color.Aquamarine
-            };
-            this.Schedule.Add(schedule_3);
-            var schedule_4 = new Schedule()
+            });
+            this.Schedule.Add(new Schedule()
             {
                 Name = "昼",
                 FromTime = "120000",
@@ -105,9 +102,8 @@ namespace UECSLogicEditor.Model
                 Priority = 3,
                 Enabled = false,
                 Color = Color.Gold
-            };
-            this.Schedule.Add(schedule_4);
-            var schedule_5 = new Schedule()
+            });
+            this.Schedule.Add(new Schedule()
             {
                 Name = "午後1",
                 FromTime = "130000",
@@ -115,9 +111,8 @@ namespace UECSLogicEditor.Model
                 Priority = 4,
                 Enabled = false,
                 Color = Color.MistyRose
-            };
-            this.Schedule.Add(schedule_5);
-            var schedule_6 = new Schedule()
+            });
+            this.Schedule.Add(new Schedule()
             {
                 Name = "午後2",
                 FromTime = "150000",
@@ -125,9 +120,8 @@ namespace UECSLogicEditor.Model
                 Priority = 5,
                 Enabled = false,
                 Color = Color.GreenYellow
-            };
-            this.Schedule.Add(schedule_6);
-            var schedule_7 = new Schedule()
+            });
+            this.Schedule.Add(new Schedule()
             {
                 Name = "夕方",
                 FromTime = "170000",
@@ -135,11 +129,10 @@ namespace UECSLogicEditor.Model
                 Priority = 6,
                 Enabled = false,
                 Color = Color.SandyBrown
-            };
-            this.Schedule.Add(schedule_7);
+            });
             // The night slot wraps past midnight: FromTime 190000 is later than ToTime 045959, so
             // comparisons must allow From > To.
-            var schedule_8 = new Schedule()
+            this.Schedule.Add(new Schedule()
             {
                 Name = "夜間",
                 FromTime = "190000",
@@ -147,8 +140,7 @@ namespace UECSLogicEditor.Model
                 Priority = 7,
                 Enabled = false,
                 Color = Color.Plum
-            };
-            this.Schedule.Add(schedule_8);
+            });
         }
 
         /// <summary>

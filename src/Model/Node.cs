@@ -63,7 +63,7 @@ namespace UECSLogicEditor.Model
             NodeIDCount++;
             // Field.AddNode replaces this ID; a node built some other way keeps this three-digit
             // form.
-            NodeID = string.Format(("N{0:D3}"), NodeIDCount);
+            NodeID = string.Format("N{0:D3}", NodeIDCount);
         }
 
         /// <summary>

@@ -64,7 +64,7 @@ namespace UECSLogicEditor.Model
             {
                 return 0;
             }
-            return (int)(System.Double)value;
+            return (int)value;
         }
         public void Set<T>(string name, T value)
         {
