@@ -125,7 +125,7 @@ namespace UECSLogicEditor
 						if (LoadLogic(path))
 						{
 							// 第二引数を確認する
-							if (2 < args.Length && args[2] == "/s")
+							if (2 < args.Length && args[2] == Constants.RUN_SWITCH)
 							{
 								// 実行モードとする
 								ModeChangeEvent(ProjectMode.Run);

@@ -377,9 +377,8 @@ namespace UECSLogicEditor.Controls
                     btnOperator.Width = 77;
                     btnCmpSelecter.Visible = true;
 
-                    // Decimals are refused only when the node type is the enum's default (zero)
-                    // member.
-                    numInValue.PermitDecimal = (Target.GetInNodeDataType() != default(DataTypes));
+                    // Decimals are refused only for an integer node.
+                    numInValue.PermitDecimal = (Target.GetInNodeDataType() != DataTypes.整数値);
 
                     //比較対象取得
                     if (Target.ComparisonNodeID == Condition.UNSPECIFIED)
@@ -443,7 +442,7 @@ namespace UECSLogicEditor.Controls
                 btnOutValueTarget.Visible = true;
                 lblSoushin.Visible = true;
 
-                numOutValue.PermitDecimal = (Target.GetOutNodeDataType() != default(DataTypes));
+                numOutValue.PermitDecimal = (Target.GetOutNodeDataType() != DataTypes.整数値);
 
                 //送信値取得
                 if (Target.OutValueNodeID == Condition.UNSPECIFIED)

@@ -38,12 +38,12 @@ namespace UECSLogicEditor.Controls
             Keys modKey = Control.ModifierKeys;
             // 基本の入力判定
             // 数字キーまたはテンキーの数字キー（Shiftなし）
-            if (modKey != Keys.Shift && ((charCode >= '0' && charCode <= '9') || (charCode >= '`' && charCode <= 'i')))
+            if (modKey != Keys.Shift && ((charCode >= '0' && charCode <= '9') || (charCode >= (char)Keys.NumPad0 && charCode <= (char)Keys.NumPad9)))
             {
                 retflg = true;
             }
             // 矢印キー
-            else if (charCode >= '%' && charCode <= '(')
+            else if (charCode >= (char)Keys.Left && charCode <= (char)Keys.Down)
             {
                 retflg = true;
             }
@@ -59,7 +59,7 @@ namespace UECSLogicEditor.Controls
                 if (modKey != Keys.Shift)
                 {
                     // -キー/テンキーの-キー
-                    if (charCode == 189 || charCode == 'm')
+                    if (charCode == (char)Keys.OemMinus || charCode == (char)Keys.Subtract)
                     {
                         retflg = true;
                     }
@@ -72,7 +72,7 @@ namespace UECSLogicEditor.Controls
                 if (modKey != Keys.Shift)
                 {
                     // テンキーの./.キー
-                    if (charCode == 'n' || charCode == 190)
+                    if (charCode == (char)Keys.Decimal || charCode == (char)Keys.OemPeriod)
                     {
                         retflg = true;
                     }

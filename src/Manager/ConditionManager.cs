@@ -130,13 +130,13 @@ namespace UECSLogicEditor.Manager
                         {
                             var inLink2 = inLinks.Find(l => l.GetStartNode().NodeID == cond.ComparisonNodeID);
                             code += "(";
-                            code += string.Format("in{0}u", inLink.EndLinkNumber);
+                            code += string.Format(Constants.INPUT_AVAILABLE_VAR_NAME, inLink.EndLinkNumber);
                             code += " && ";
-                            code += string.Format("in{0}u", inLink2.EndLinkNumber);
+                            code += string.Format(Constants.INPUT_AVAILABLE_VAR_NAME, inLink2.EndLinkNumber);
                             code += " && ";
-                            code += string.Format("in{0}", inLink.EndLinkNumber);
+                            code += string.Format(Constants.INPUT_VAR_NAME, inLink.EndLinkNumber);
                             code += string.Format(" {0} ", ConvertUtil.OperatorToString(cond.ConditionOpt));
-                            code += string.Format("in{0}", inLink2.EndLinkNumber);
+                            code += string.Format(Constants.INPUT_VAR_NAME, inLink2.EndLinkNumber);
                             code += ")";
                         }
                     }
@@ -164,7 +164,7 @@ namespace UECSLogicEditor.Manager
                             code += " && ";
                             // The past value goes through "outNp" and its availability through
                             // "outNpu".
-                            code += string.Format("out{0}pu", outLink2.StartLinkNumber);
+                            code += string.Format(Constants.PAST_OUTPUT_AVAILABLE_VAR_NAME, outLink2.StartLinkNumber);
                             code += string.Format(") {{\n   out{0} = ", outLink.StartLinkNumber);
                             code += string.Format("out{0}p;", outLink2.StartLinkNumber);
                         }
@@ -172,7 +172,7 @@ namespace UECSLogicEditor.Manager
                         {
                             var inLink = inLinks.Find(l => l.GetStartNode().NodeID == cond.OutValueNodeID);
                             code += " && ";
-                            code += string.Format("in{0}u", inLink.EndLinkNumber);
+                            code += string.Format(Constants.INPUT_AVAILABLE_VAR_NAME, inLink.EndLinkNumber);
                             code += string.Format(") {{\n   out{0} = ", outLink.StartLinkNumber);
                             code += string.Format("in{0};", inLink.EndLinkNumber);
                         }

@@ -192,7 +192,7 @@ namespace UECSLogicEditor.Manager
             }
 
             // リンクが限界値を超えていたら接続できない
-            if (GetInLinks(endNode.NodeID).Count >= 8)
+            if (GetInLinks(endNode.NodeID).Count >= Constants.MAX_NODE_LINK)
             {
                 throw new Exception("接続数が上限を超えています。");
             }
@@ -573,7 +573,7 @@ namespace UECSLogicEditor.Manager
                     // 出力番号描画
                     if (startNode.IsFunction)
                     {
-                        var startString = string.Format("out{0}", link.StartLinkNumber);
+                        var startString = string.Format(Constants.OUTPUT_VAR_NAME, link.StartLinkNumber);
                         var dndStrSize = g.MeasureString(startString, font);
                         gSPt.X += 4;
                         gSPt.Y -= (int)dndStrSize.Height / 2 - 2;
@@ -584,7 +584,7 @@ namespace UECSLogicEditor.Manager
                     // 入力番号描画
                     if (endNode.IsFunction)
                     {
-                        var endString = string.Format("in{0}", link.EndLinkNumber);
+                        var endString = string.Format(Constants.INPUT_VAR_NAME, link.EndLinkNumber);
                         var dnStrSize = g.MeasureString(endString, font);
                         // The in label is shifted left by its own width plus 12 px so that it ends
                         // just before the arrowhead.

@@ -14,7 +14,7 @@ namespace UECSLogicEditor.Manager
 
         public static void LoadDeviceSettings()
         {
-            var filePath = Path.Combine(Program.ExeDir, "DeviceSettings.xml");
+            var filePath = Path.Combine(Program.ExeDir, Constants.DEVICE_SETTING_PATH);
             try
             {
                 DataContractSerializer serializer = new DataContractSerializer(typeof(DeviceSettings));
@@ -34,7 +34,7 @@ namespace UECSLogicEditor.Manager
 
         public static void Save()
         {
-            var filePath = Path.Combine(Program.ExeDir, "AppSettings.xml");
+            var filePath = Path.Combine(Program.ExeDir, Constants.SETTING_FILE);
             DataContractSerializer serializer = new DataContractSerializer(typeof(AppSettings));
             using (XmlWriter writer = XmlWriter.Create(filePath))
             {
@@ -44,7 +44,7 @@ namespace UECSLogicEditor.Manager
 
         public static void Load()
         {
-            var filePath = Path.Combine(Program.ExeDir, "AppSettings.xml");
+            var filePath = Path.Combine(Program.ExeDir, Constants.SETTING_FILE);
             // The first run writes a default settings file.
             if (File.Exists(filePath) == false)
             {
