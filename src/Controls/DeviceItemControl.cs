@@ -85,7 +85,7 @@ namespace UECSLogicEditor.Controls
 
         protected void control_Click(object sender, EventArgs e)
         {
-            // Clicks only take focus in circuit mode; other modes leave the tile inert.
+            // Clicks only take focus in edit mode; other modes leave the tile inert.
             if (ProjectManager.Project.Mode != Project.ProjectMode.Edit) return;
             this.Focus();
         }
@@ -98,7 +98,7 @@ namespace UECSLogicEditor.Controls
 
         protected void DeviceItemControl_MouseDown(object sender, MouseEventArgs e)
         {
-            // Drag starts only in circuit mode, but move, up and query handlers always run, so the
+            // Drag starts only in edit mode, but move, up and query handlers always run, so the
             // base class must tolerate no prior mouse-down.
             if (ProjectManager.Project.Mode != Project.ProjectMode.Edit) return;
             MouseDownProc(e);
@@ -238,7 +238,7 @@ namespace UECSLogicEditor.Controls
 
             tbTestValue.Visible = false;
             lbUnit.Visible = false;
-            // Outside circuit mode focus is cleared, so returning to circuit mode shows no stale
+            // Outside edit mode focus is cleared, so returning to edit mode shows no stale
             // frame.
             IsFocus = false;
 

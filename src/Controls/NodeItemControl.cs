@@ -10,7 +10,7 @@ namespace UECSLogicEditor.Controls
 {
     /// <summary>
     /// Canvas tile for one Node. It starts drags of its Node through DraggableControl and accepts
-    /// drops that link another node to this one. Clicks and drag starts only act in editor mode.
+    /// drops that link another node to this one. Clicks and drag starts only act in edit mode.
     /// </summary>
     public class NodeItemControl : DraggableControl
     {
