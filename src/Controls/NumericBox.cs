@@ -135,12 +135,13 @@ namespace UECSLogicEditor.Controls
             // 入力データチェック
             // WParam is a virtual-key code only on key-down, so the filter decides there. The
             // character of a refused key is marked handled, and default processing inserts nothing.
-            if (m.Msg == WM_KEYDOWN) KeyRejected = !this.IsInputKey(keyData);
+            bool accepted = this.IsInputKey(keyData);
+            if (m.Msg == WM_KEYDOWN) KeyRejected = !accepted;
             if (m.Msg == WM_CHAR && KeyRejected)
             {
                 retflg = true;
             }
-            else if (this.IsInputKey(keyData))
+            else if (accepted)
             {
                 retflg = base.ProcessKeyEventArgs(ref m);
             }
