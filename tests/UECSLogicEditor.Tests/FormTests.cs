@@ -3,9 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
-using System.Text;
 using System.Windows.Forms;
-using System.Xml.Linq;
 using UECSLogicEditor.Manager;
 using UECSLogicEditor.Model;
 using Xunit;
@@ -105,9 +103,7 @@ namespace UECSLogicEditor.Tests
             using (var program = Process.Start(new ProcessStartInfo("mono", '"' + Path.Combine(Program.ExeDir, "UECSLogicEditor.exe") + '"') { UseShellExecute = false }))
             try
             {
-                var received = peer.ReceiveAsync();
-                Assert.True(received.Wait(TimeSpan.FromSeconds(60)), "no command from the program");
-                var data = XElement.Parse(Encoding.UTF8.GetString(received.Result.Buffer)).Element("DATA");
+                var data = TestLogic.ReceiveXml(peer, 60).Element("DATA");
                 Assert.Equal(("VenFan", "7"), (data.Attribute("type").Value, data.Value));
             }
             finally

@@ -20,13 +20,6 @@ namespace UECSLogicEditor.Tests
         private static readonly IPAddress Node = IPAddress.Parse("127.0.0.2");
         private static readonly IPAddress Editor = IPAddress.Loopback;
 
-        private static XElement ReceiveXml(UdpClient peer, int seconds = 10)
-        {
-            var task = peer.ReceiveAsync();
-            Assert.True(task.Wait(TimeSpan.FromSeconds(seconds)), "nothing received");
-            return XElement.Parse(Encoding.UTF8.GetString(task.Result.Buffer));
-        }
-
         private static void Send(UdpClient peer, string xml, int port)
         {
             var bytes = Encoding.GetEncoding("SHIFT-JIS").GetBytes(xml);
@@ -51,7 +44,7 @@ namespace UECSLogicEditor.Tests
                 Assert.Empty(received);
 
                 CCMClient.SendCCM(Editor.ToString(), port, "1.00-E10", new CCM { ID = "VenFan", Room = 1, Region = 1, Order = 4, Value = "1", Address = "127.0.0.1" });
-                var data = ReceiveXml(peer).Element("DATA");
+                var data = TestLogic.ReceiveXml(peer).Element("DATA");
                 Assert.Equal(("VenFan", "4", "1"), (data.Attribute("type").Value, data.Attribute("order").Value, data.Value));
             }
             finally
@@ -72,7 +65,7 @@ namespace UECSLogicEditor.Tests
                 CCMScanClient.BeginReceive(Editor.ToString(), port, "1.00-E10", pages.Add);
                 for (var page = 1; page <= 2; page++)
                 {
-                    Assert.Equal(page.ToString(), ReceiveXml(peer).Element("CCMSCAN").Attribute("page").Value);
+                    Assert.Equal(page.ToString(), TestLogic.ReceiveXml(peer).Element("CCMSCAN").Attribute("page").Value);
                     Send(peer, $"<?xml version=\"1.0\"?><UECS ver=\"1.00-E10\"><CCMNUM page=\"{page}\" total=\"2\">1</CCMNUM>" +
                         $"<CCM order=\"{page}\" room=\"1\" region=\"1\" cast=\"1\" unit=\"C\" SR=\"{(page == 1 ? "S" : "R")}\" LV=\"A-1S-0\">T{page}</CCM></UECS>", port);
                     Assert.True(pages.TryTake(out var scan, 5000));
@@ -104,7 +97,7 @@ namespace UECSLogicEditor.Tests
                     XElement data;
                     do
                     {
-                        data = ReceiveXml(peer).Element("DATA");
+                        data = TestLogic.ReceiveXml(peer).Element("DATA");
                     } while (data.Value != "1");
                     Assert.Equal("VenFan", data.Attribute("type").Value);
                     Assert.Equal("30", logic.Sensor.Value);

@@ -1,6 +1,9 @@
+using System;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Text;
+using System.Xml.Linq;
 using UECSLogicEditor.Manager;
 using UECSLogicEditor.Model;
 using Xunit;
@@ -57,6 +60,16 @@ namespace UECSLogicEditor.Tests
             {
                 return ((IPEndPoint)udp.Client.LocalEndPoint).Port;
             }
+        }
+
+        /// <summary>
+        /// The next datagram the peer receives, as XML; fails after the given seconds.
+        /// </summary>
+        public static XElement ReceiveXml(UdpClient peer, int seconds = 10)
+        {
+            var task = peer.ReceiveAsync();
+            Assert.True(task.Wait(TimeSpan.FromSeconds(seconds)), "nothing received");
+            return XElement.Parse(Encoding.UTF8.GetString(task.Result.Buffer));
         }
 
         public static T Private<T>(object target, string name)
