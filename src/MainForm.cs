@@ -1174,14 +1174,14 @@ namespace UECSLogicEditor
 				// The returned count is the number of conditions dropped with the device's links.
 				// Zero shows no alert.
 				int count = ProjectManager.RemoveDevice(targetItem.Device);
-				if (count > 0)
-				{
-					DialogUtil.Alert("フロー接続解除により、条件式[" + count + "]件が削除されました。" + "\n" + "条件が意図しないものとなったり、エラーとなる可能性があります。" + "\n" + "関連する制御の条件式を確認して下さい。");
-				}
 				IsFlowCleanup = true;
 				IsDeviceCleanup = true;
 				UpdateFlow();
 				UpdateDeviceList();
+				if (count > 0)
+				{
+					DialogUtil.Alert("フロー接続解除により、条件式[" + count + "]件が削除されました。" + "\n" + "条件が意図しないものとなったり、エラーとなる可能性があります。" + "\n" + "関連する制御の条件式を確認して下さい。");
+				}
 
 				this.btRemoveDevice.Enabled = false;
 			}
